@@ -14,6 +14,7 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyCopyright("Copyright ©  2013")]
 [assembly: AssemblyTrademark("")]
 [assembly: ComVisible(false)]
+[assembly: InternalsVisibleTo("DordaTra.Tests")]
 
 //下列 GUID 為專案公開 (Expose) 至 COM 時所要用的 typelib ID
 [assembly: Guid("087c1f5f-41d6-4acd-9e8b-a44a1f23f536")]

@@ -64,6 +64,8 @@ namespace DordaTra.uOffice
             // Taken after CreateObject returns, closing the window a matching process must start
             // inside.
             gAfterProcessStartTime = Conversions.ToDate(DateAndTime.Now);
+
+            SaveDefaultPropertiesWhenApplicationInitialize();
         }
 
         #endregion
