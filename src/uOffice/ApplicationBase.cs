@@ -81,6 +81,7 @@ namespace DordaTra.uOffice
             ResetDefaultPropertiesBeforeApplicationRelease();
             RealseInternalComObjectsBeforeApplicationRelease();
             Application_Quit();
+            disposedValue = true;
             ApplicationRelease();
         }
 
@@ -112,7 +113,8 @@ namespace DordaTra.uOffice
         }
 
         /// <summary>
-        /// Quit runs once at most; a later call only sets the flag again.
+        /// Quit runs once at most, also after a direct call to Quit; a later call only sets the flag
+        /// again.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {

@@ -32,6 +32,7 @@ namespace DordaTra.uOffice
                 DateTime processStartTime = selectedProcess.StartTime;
                 if (0 < processStartTime.CompareTo(beforeProcessStartTime) & 0 > processStartTime.CompareTo(afterProcessStartTime))
                     selectedProcess.Kill();
+                selectedProcess.Dispose();
             }
         }
 
@@ -44,6 +45,7 @@ namespace DordaTra.uOffice
             foreach (System.Diagnostics.Process selectedProcess in selectedProcesses)
             {
                 selectedProcess.Kill();
+                selectedProcess.Dispose();
             }
         }
     }

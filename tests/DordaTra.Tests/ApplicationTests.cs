@@ -48,6 +48,7 @@ namespace DordaTra.Tests
 
             Assert.Throws<ArgumentException>(() => word.Quit());
             Assert.True(((global::Microsoft.Office.Interop.Word.StandInApplication)word.CurrentApplication).QuitCalled);
+            word.Dispose(); // quit already, so Dispose does not quit and release again
         }
 
         [Fact]
