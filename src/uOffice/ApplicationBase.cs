@@ -46,7 +46,7 @@ namespace DordaTra.uOffice
         {
             // Taken before CreateObject so that a process started by this call begins after this
             // time.
-            gBeforeProcessStartTime = Conversions.ToDate(DateAndTime.Now);
+            gBeforeProcessStartTime = DateAndTime.Now;
 
             switch (gOfficeApplication)
             {
@@ -63,7 +63,7 @@ namespace DordaTra.uOffice
 
             // Taken after CreateObject returns, closing the window a matching process must start
             // inside.
-            gAfterProcessStartTime = Conversions.ToDate(DateAndTime.Now);
+            gAfterProcessStartTime = DateAndTime.Now;
 
             SaveDefaultPropertiesWhenApplicationInitialize();
         }
