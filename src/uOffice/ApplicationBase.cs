@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace DordaTra.uOffice
@@ -51,13 +50,13 @@ namespace DordaTra.uOffice
             switch (gOfficeApplication)
             {
                 case ApplicationEnum.Access:
-                    gApplicationObject = RuntimeHelpers.GetObjectValue(Interaction.CreateObject(SR.GetString("Office_Application_Access"), ""));
+                    gApplicationObject = Interaction.CreateObject(SR.GetString("Office_Application_Access"), "");
                     break;
                 case ApplicationEnum.Excel:
-                    gApplicationObject = RuntimeHelpers.GetObjectValue(Interaction.CreateObject(SR.GetString("Office_Application_Excel"), ""));
+                    gApplicationObject = Interaction.CreateObject(SR.GetString("Office_Application_Excel"), "");
                     break;
                 case ApplicationEnum.Word:
-                    gApplicationObject = RuntimeHelpers.GetObjectValue(Interaction.CreateObject(SR.GetString("Office_Application_Word"), ""));
+                    gApplicationObject = Interaction.CreateObject(SR.GetString("Office_Application_Word"), "");
                     break;
             }
 
@@ -96,7 +95,7 @@ namespace DordaTra.uOffice
         {
             // Release happens before the process sweep, so a process still held only by this
             // reference is not needed anymore.
-            ComObjReleaseMethod.ReleaseComObject(RuntimeHelpers.GetObjectValue(gApplicationObject));
+            ComObjReleaseMethod.ReleaseComObject(gApplicationObject);
 
             switch (gOfficeApplication)
             {

@@ -10,12 +10,12 @@ namespace DordaTra.uOffice
         internal static void Invoke(object comObj, string methodName, object[] parameters)
         {
             System.Reflection.MethodInfo method = comObj.GetType().GetMethod(methodName);
-            method.Invoke(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(comObj), parameters);
+            method.Invoke(comObj, parameters);
         }
 
         internal static void ReleaseComObject(object comObj)
         {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(comObj));
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(comObj);
             comObj = null;
         }
 
