@@ -86,9 +86,7 @@ namespace DordaTra.uOffice
 
         protected virtual void Application_Quit()
         {
-            NewLateBinding.LateCall(gApplicationObject, null, "Quit", new object[]
-                {
-                },  null,  null,  null, true);
+            NewLateBinding.LateCall(gApplicationObject, null, "Quit", new object[] { }, null, null, null, true);
         }
 
         private void ApplicationRelease()
